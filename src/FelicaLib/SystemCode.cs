@@ -7,7 +7,6 @@ using HANDLE = System.IntPtr;
 using System;
 using System.Windows.Forms;
 using FelicaLib;
-using Felica = System.Byte[];
 
 namespace FelicaLib {
 	enum SystemCode {
