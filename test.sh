@@ -12,4 +12,5 @@ export MAILSTUB_DIR=$(mktemp -d) FELICA_CARD_FILE=$(mktemp -u)
 /usr/bin/python3 stubs/mailstub.py --dir "$MAILSTUB_DIR" --password secret &
 trap "kill $! 2>/dev/null" EXIT
 sleep 2
-xvfb-run -a nunit-console -nologo -labels -xml=TestResult.xml $bin/Keitaiekids.Tests.dll
+cp /usr/lib/nunit/nunit-console.exe* $bin/
+timeout 1200 xvfb-run -a mono $bin/nunit-console.exe -nologo -noshadow -labels -xml=TestResult.xml $bin/Keitaiekids.Tests.dll
