@@ -45,7 +45,7 @@ namespace Keitaiekids.Tests
             Assert.AreEqual(3000, cCommon.giBalloonDuration);
         }
 
-        [Test, Ignore("a modal message box blocks the tick under Mono; open in issue 9")]
+        [Test]
         public void ArrivalTapMailsParentAndStampsChild()
         {
             fChild k = StartKiosk();
@@ -63,6 +63,8 @@ namespace Keitaiekids.Tests
             string mail = File.ReadAllText(mails[mails.Length - 1]);
             StringAssert.Contains("parent@example.com", mail);
             StringAssert.Contains("iso-2022-jp", mail.ToLower());
+            string subject = System.Text.RegularExpressions.Regex.Match(mail, @"Subject: =\?iso-2022-jp\?B\?(.*)\?=").Groups[1].Value;
+            StringAssert.Contains("たろうさん入室", System.Text.Encoding.GetEncoding("iso-2022-jp").GetString(Convert.FromBase64String(subject)));
             Assert.AreEqual("1", r["Kubun"]);
             StringAssert.Contains("たろう", File.ReadAllText(Path.Combine(cCommon.gsAppDataPath, "children.xml")));
             StringAssert.Contains("parent@example.com", File.ReadAllText(Path.Combine(cCommon.gsAppDataPath, cCommon.LOG_FILE)));
