@@ -371,11 +371,11 @@ namespace Keitaiekids
             if (MessageBox.Show("選択された児童をすべて削除しますか？", "確認",
                  MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                // Removing rows from the bound grid removes the matching rows from the owner's
-                // child table in memory; they disappear from disk only when OK saves the dataset.
+                // Deleting the rows bound to the grid removes them from the owner's child table in
+                // memory; they disappear from disk only when OK saves the dataset.
                 foreach (DataGridViewRow dr in dgvChildList.SelectedRows)
                 {
-                    dgvChildList.Rows.RemoveAt(dr.Index);
+                    ((DataRowView)dr.DataBoundItem).Delete();
                 }
             }
         }
