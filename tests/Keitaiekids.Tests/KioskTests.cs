@@ -22,7 +22,8 @@ namespace Keitaiekids.Tests
 
         // Answers the modal windows (dialogs and message boxes) that come up next, one step each in
         // order, and keeps their captions. A step runs through BeginInvoke, so a window that it opens
-        // in turn is answered by the next step.
+        // in turn is answered by the next step. A window that no step expects, or whose step fails,
+        // is closed, so that the test goes on and fails instead of waiting.
         Queue<Action<Form>> steps = new Queue<Action<Form>>();
         List<string> captions = new List<string>();
         Form answered;
@@ -32,23 +33,24 @@ namespace Keitaiekids.Tests
         public void ClearSteps()
         {
             steps.Clear(); captions.Clear(); answered = null;
-        }
-
-        void Answer(params Action<Form>[] actions)
-        {
-            foreach (Action<Form> a in actions) steps.Enqueue(a);
             if (answerer != null) return;
             answerer = new Timer { Interval = 100 };
             answerer.Tick += delegate
             {
                 Form top = null;
                 foreach (Form f in Application.OpenForms) if (f.Modal && f.Visible) top = f;
-                if (top == null || top == answered || steps.Count == 0) return;
+                if (top == null || top == answered) return;
                 answered = top;
                 captions.Add(top.Text);
-                top.BeginInvoke(steps.Dequeue(), top);
+                Action<Form> step = steps.Count > 0 ? steps.Dequeue() : null;
+                top.BeginInvoke((Action)delegate { try { step(top); } catch (Exception) { top.Close(); } });
             };
             answerer.Start();
+        }
+
+        void Answer(params Action<Form>[] actions)
+        {
+            foreach (Action<Form> a in actions) steps.Enqueue(a);
         }
 
         static Control Find(Control c, string name)
@@ -149,14 +151,9 @@ namespace Keitaiekids.Tests
         public void ArrivalTapMailsParentAndStampsChild()
         {
             fChild k = StartKiosk();
-            DataRow r = k.dChild1.tChild.NewRow();
-            r["FelicaID"] = "0807060504030201"; r["ChildName"] = "たろう"; r["ParentName"] = "山田";
-            r["Mail1"] = "parent@example.com"; r["Mail2"] = "";
-            k.dChild1.tChild.Rows.Add(r);
-            int before = Directory.GetFiles(mailDir).Length;
-            File.WriteAllText(cardFile, "0102030405060708");
-            Call(k, "timPolling_Tick", k, EventArgs.Empty);
-            File.Delete(cardFile);
+            DataRow r = AddChild(k, "0807060504030201", "たろう");
+            int before = MailCount();
+            Tap(k, "0102030405060708");
             string[] mails = Directory.GetFiles(mailDir);
             Assert.AreEqual(before + 1, mails.Length);
             Array.Sort(mails);
@@ -288,6 +285,21 @@ namespace Keitaiekids.Tests
             Assert.AreEqual(before + 1, MailCount());
             Assert.AreEqual("入室", r["Status"]);
             Assert.AreEqual("お知らせ", captions[1]);
+        }
+
+        [Test]
+        public void SavedChildrenExportAsCsv()
+        {
+            fChild k = StartKiosk();
+            AddChild(k, "1818181818181818", "はちこ");
+            k.dChild1.WriteXml(Path.Combine(cCommon.gsAppDataPath, "children.xml"));
+            fManager m = OpenManager(k);
+            string csv = Path.Combine(Path.GetTempPath(), "children-test.csv");
+            File.Delete(csv);
+            // Mono's save dialog has an unnamed file-name box holding the default name.
+            Answer(f => { foreach (Control c in f.Controls) if (c is ComboBox && c.Text == "children.csv") c.Text = csv; Press("Save")(f); }, Press("OK"));
+            Call(m, "btnExChild_Click", m, EventArgs.Empty);
+            StringAssert.Contains("1818181818181818,はちこ,山田,parent@example.com,", File.ReadAllText(csv));
         }
 
         [Test]
