@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -145,6 +146,32 @@ namespace Keitaiekids.Tests
             StringAssert.Contains("試用版", k.Text);
             StringAssert.Contains("試用期限", k.Text);
             Assert.AreEqual(3000, cCommon.giBalloonDuration);
+        }
+
+        [Test]
+        public void ExpiredTrialTellsSoAndEnds()
+        {
+            StartKiosk();
+            string bin = Path.GetDirectoryName(typeof(fChild).Assembly.Location);
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Evbenex\pkids"))
+            {
+                key.SetValue("TrialDate", cCommon.EncryptString(DateTime.Today.AddDays(-2).ToShortDateString(), new cCommon().KEY_PW));
+                key.Flush();
+            }
+            try
+            {
+                // A second kiosk starts on a display of its own, where its expiry notice is waited
+                // for and its OK button pressed; the shell ends with the kiosk's exit code.
+                Process kiosk = Process.Start(new ProcessStartInfo("timeout", "90 xvfb-run -a sh -c 'mono Keitaiekids.exe & " +
+                    "until xdotool search --name . getwindowname %@ | grep -q お知らせ; do sleep 1; done; " +
+                    "xdotool search --name ^OK$ mousemove --window %1 5 5 click 1; wait $!'") { WorkingDirectory = bin, UseShellExecute = false });
+                kiosk.WaitForExit();
+                Assert.AreEqual(1, kiosk.ExitCode);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\Evbenex\pkids");
+            }
         }
 
         [Test]
