@@ -359,12 +359,23 @@ namespace Keitaiekids.Tests
         }
 
         [Test]
-        public void PopBeforeSmtpRefusesWrongPassword()
+        public void KioskPopBeforeSmtpRefusedSendsNothingAndLogsTheError()
         {
-            string err;
-            Assert.IsFalse(cCommon.PopBeforeSmtp("127.0.0.1", 1110, "u", "wrong", out err));
-            StringAssert.Contains("パスワードエラー", err);
-            Assert.IsTrue(cCommon.PopBeforeSmtp("127.0.0.1", 1110, "u", "secret", out err));
+            fChild k = StartKiosk();
+            AddChild(k, "1919191919191919", "くみこ");
+            DataRow conf = k.dConfig1.tCongig[0];
+            conf["PopBeforeSmtp"] = true; conf["PopServer"] = "127.0.0.1"; conf["PopPort"] = "1110"; conf["PopUserId"] = "u";
+            conf["PopPassword"] = cCommon.EncryptString("wrong", new cCommon().KEY_PW);
+            int before = MailCount();
+            Answer(Press("OK"));
+            Tap(k, "1919191919191919");
+            Assert.AreEqual(before, MailCount());
+            CollectionAssert.AreEqual(new[] { "エラー" }, captions);
+            StringAssert.Contains("1919191919191919,くみこ,山田,parent@example.com,,9,", File.ReadAllText(Path.Combine(cCommon.gsAppDataPath, cCommon.LOG_FILE)));
+            conf["PopPassword"] = cCommon.EncryptString("secret", new cCommon().KEY_PW);
+            ((TabControl)Find(k, "tabControl1")).SelectedIndex = 1;
+            Tap(k, "1919191919191919");
+            Assert.AreEqual(before + 1, MailCount());
         }
     }
 }
