@@ -6,7 +6,7 @@ set -e
 cd "$(dirname "$0")"
 bin=src/Keitaiekids/bin/Debug
 [ -f $bin/Keitaiekids.exe ] || xbuild /nologo /v:quiet src/Keitaiekids/Keitaiekids.csproj
-/usr/bin/python3 stubs/mailstub.py --dir "${MAILSTUB_DIR:-/tmp/mailstub}" &
+/usr/bin/python3 stubs/mailstub.py --dir "${MAILSTUB_DIR:-/tmp/mailstub}" --password "${MAILSTUB_PASSWORD:-secret}" &
 trap "kill $! 2>/dev/null" EXIT
 csharp -e 'Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full","Version","4.0.30319");'
 # File.Exists takes the folder name with its backslash literally, XML reading as two folders: one
