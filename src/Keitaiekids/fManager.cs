@@ -1081,9 +1081,9 @@ namespace Keitaiekids
                 this.chkCount = 0;
                 for (int i = 0; i < this.dgvMailList.Rows.Count; i++)
                 {
-                    // The check column's TrueValue is the string "true", so cells are compared
-                    // with that string rather than a bool.
-                    if ((string)this.dgvMailList[0, i].Value == "true")
+                    // A cell holds the column's TrueValue string "true" or, after a click under
+                    // Mono or chkAll_Click, a bool; Convert.ToBoolean reads both.
+                    if (Convert.ToBoolean(this.dgvMailList[0, i].Value))
                     {
                         chkCount += 1;
                     }
@@ -1130,20 +1130,21 @@ namespace Keitaiekids
         /// </summary>
         private void chkAll_Click(object sender, EventArgs e)
         {
-            // Sets every visible row's cell to the string the check column treats as checked or
-            // unchecked; chkCount is not changed here but in dgvMailList_CellValueChanged.
+            // Sets every visible row's cell to true or false, which the check column draws as
+            // ticked or not; chkCount is not changed here but in dgvMailList_CellValueChanged.
+            // Mono raises that event for an unchanged value too, so checked rows are skipped.
             if(this.chkAll.Checked == true)
             {
                 for (int i = 0; i < this.dgvMailList.Rows.Count; i++)
                 {
-                    this.dgvMailList[0, i].Value = "true";
+                    if (!Convert.ToBoolean(this.dgvMailList[0, i].Value)) this.dgvMailList[0, i].Value = true;
                 }
             }
             else
             {
                 for (int i = 0; i < this.dgvMailList.Rows.Count; i++)
                 {
-                    this.dgvMailList[0, i].Value = "false";
+                    this.dgvMailList[0, i].Value = false;
                 }
             }
         }
@@ -1169,9 +1170,9 @@ namespace Keitaiekids
             // Only the check column counts, and RowIndex -1 (the header) is ignored.
             if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
-                // A cell now holding "true" adds one, and any other value removes one, so chkCount
-                // tracks each toggle.
-                if (this.dgvMailList[0, e.RowIndex].Value.ToString() == "true")
+                // A cell now holding true or "true" adds one, and any other value removes one, so
+                // chkCount tracks each toggle.
+                if (Convert.ToBoolean(this.dgvMailList[0, e.RowIndex].Value))
                 {
                     chkCount += 1;
                 }
@@ -1602,8 +1603,8 @@ namespace Keitaiekids
                  MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 this.Cursor = Cursors.WaitCursor; this.Enabled = false;
-                // Walks every grid row in display order and sends only for cells holding "true"; a
-                // failed row does not stop the loop.
+                // Walks every grid row in display order and sends only for checked cells; a failed
+                // row does not stop the loop.
                 for (int ir = 0; ir < this.dgvMailList.Rows.Count; ir++)
                 {
                     DataRow drC = null;
@@ -1611,7 +1612,7 @@ namespace Keitaiekids
                     // The dataset row is looked up by FelicaID for every row, checked or not.
                     drC = ((fChild)Owner).dChild1.tChild.FindByFelicaID(sChildKey);
 
-                    if ((string)this.dgvMailList[0, ir].Value == "true")
+                    if (Convert.ToBoolean(this.dgvMailList[0, ir].Value))
                     {
                         string sIdm = "";
                         string sChildName = "";
@@ -1712,7 +1713,7 @@ namespace Keitaiekids
                 }
                 
                 // Uses the SMTP password as typed in the box. On success the row is logged with
-                // code 0 and its check is set to "false", which goes through
+                // code 0 and its check is set to false, which goes through
                 // dgvMailList_CellValueChanged and lowers chkCount.
                 if (cCommon.sendMail(
                                         this.txtMail.Text,
@@ -1736,7 +1737,7 @@ namespace Keitaiekids
                     cCommon.putLog(kbn, idm, childNmae, dtRow["ParentName"].ToString(), dtRow["Mail1"].ToString(), dtRow["Mail2"].ToString(), 0, "");
 
                     //メール送信済のチェックを外す
-                    this.dgvMailList[0, rowNo].Value = "false";
+                    this.dgvMailList[0, rowNo].Value = false;
 
 
                     // Only in, out and confirm mails store the send time and kind on the child

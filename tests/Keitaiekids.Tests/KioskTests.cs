@@ -301,17 +301,33 @@ namespace Keitaiekids.Tests
         {
             fChild k = StartKiosk();
             DataRow r = AddChild(k, "1717171717171717", "ななこ");
+            DataRow r2 = AddChild(k, "1727272727272727", "ななみ");
             fManager m = OpenManager(k);
             int before = MailCount();
             ((TabControl)Find(m, "tabControl1")).SelectedIndex = 5;
+            // A click on a check cell under Mono stores a bool.
+            Action clickSecond = () =>
+            {
+                foreach (DataGridViewRow row in ((DataGridView)Find(m, "dgvMailList")).Rows)
+                    if (row.Cells["FelicaID2"].Value.ToString() == "1727272727272727") row.Cells[0].Value = true;
+            };
+            clickSecond();
             CheckBox all = (CheckBox)Find(m, "chkAll");
             all.Checked = true;
             Call(m, "chkAll_Click", all, EventArgs.Empty);
+            Assert.IsTrue(all.Checked);
             Answer(Press("Yes"), Press("OK"));
             Call(m, "btnIn_Click", m, EventArgs.Empty);
-            Assert.AreEqual(before + 1, MailCount());
+            Assert.AreEqual(before + 2, MailCount());
             Assert.AreEqual("入室", r["Status"]);
             Assert.AreEqual("お知らせ", captions[1]);
+            // After the send no row is checked, so a click on one mails only that parent.
+            clickSecond();
+            Answer(Press("Yes"), Press("OK"));
+            Call(m, "btnOut_Click", m, EventArgs.Empty);
+            Assert.AreEqual(before + 3, MailCount());
+            Assert.AreEqual("退室", r2["Status"]);
+            Assert.AreEqual("入室", r["Status"]);
         }
 
         [Test]
