@@ -961,10 +961,11 @@ namespace Keitaiekids
                                 // first ten characters of each line, so each log line is expected
                                 // to start with its date in that form.
                                 string sToday = (this.dateTimePicker1.Value).ToString("yyyy/MM/dd");
-                                // Lines are split on CRLF by cCommon.ReadLineEX; a line shorter
+                                // Lines are split by cCommon.ReadLineEX on Environment.NewLine, the
+                                // end that putLog's Trace.WriteLine gives each line; a line shorter
                                 // than ten characters makes Substring throw, which lands in the
                                 // catch and restores the backup.
-                                string sLine = cCommon.ReadLineEX(sr, "\r\n");
+                                string sLine = cCommon.ReadLineEX(sr, Environment.NewLine);
                                 int iFukyou = sToday.CompareTo(sLine.Substring(0, 10));
 
                                 // CompareTo returns 0 or less when the line's date is on or after

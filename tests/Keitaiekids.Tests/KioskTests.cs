@@ -350,7 +350,9 @@ namespace Keitaiekids.Tests
         {
             fChild k = StartKiosk();
             string log = Path.Combine(cCommon.gsAppDataPath, cCommon.LOG_FILE);
-            File.WriteAllText(log, "2000/01/01 00:00:00,1,old\r\n" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ",1,new\r\n");
+            // Older lines end as putLog's Trace.WriteLine ends them here; the newest is putLog's own.
+            File.WriteAllText(log, "2000/01/01 00:00:00,1,old" + Environment.NewLine + "2000/01/02 00:00:00,1,old" + Environment.NewLine);
+            cCommon.putLog(1, "0102030405060708", "new", "山田", "parent@example.com", "", 0, "");
             fManager m = OpenManager(k);
             Answer(Press("Yes"), Press("OK"));
             Call(m, "btnRefresh_Click", m, EventArgs.Empty);
