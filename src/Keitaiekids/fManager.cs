@@ -1133,7 +1133,8 @@ namespace Keitaiekids
         {
             // Sets every visible row's cell to true or false, which the check column draws as
             // ticked or not; chkCount is not changed here but in dgvMailList_CellValueChanged.
-            // Mono raises that event for an unchanged value too, so checked rows are skipped.
+            // That event comes for an unchanged value too, so rows that already hold the value are
+            // skipped.
             if(this.chkAll.Checked == true)
             {
                 for (int i = 0; i < this.dgvMailList.Rows.Count; i++)
@@ -1145,7 +1146,7 @@ namespace Keitaiekids
             {
                 for (int i = 0; i < this.dgvMailList.Rows.Count; i++)
                 {
-                    this.dgvMailList[0, i].Value = false;
+                    if (Convert.ToBoolean(this.dgvMailList[0, i].Value)) this.dgvMailList[0, i].Value = false;
                 }
             }
         }
