@@ -628,8 +628,9 @@ namespace Keitaiekids
                         break;
                     }
             }
-            // The next tick of this timer restores the cursor, re-enables the form and clears
-            // bDoing.
+            // The timer runs from startup, so it is restarted: its tick, BalloonDuration from now,
+            // restores the cursor, re-enables the form and clears bDoing.
+            timBalloon.Stop();
             timBalloon.Start();
         }
 
