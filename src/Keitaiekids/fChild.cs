@@ -515,8 +515,8 @@ namespace Keitaiekids
             }
             string sErrMsg = "";
             // When PopBeforeSmtp is enabled, a POP login must succeed before SMTP is tried. A
-            // failed login unlocks the form, warns the user and logs status 9 with the error text
-            // without sending.
+            // failed login unlocks the form, forgets the card so that a tap retries, warns the user
+            // and logs status 9 with the error text without sending.
             if ((bool)dConfig1.tCongig[0]["PopBeforeSmtp"])
             {
                 if (!cCommon.PopBeforeSmtp( //PopBeforeSmtp認証
@@ -528,6 +528,7 @@ namespace Keitaiekids
                     this.Cursor = Cursors.Default;
                     this.Enabled = true;
                     bDoing = false;
+                    svFelicaId = "";
                     MessageBox.Show(inout + "メールが送れませんでした。\n先生に連絡してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     cCommon.putLog(kbn, idm, childNmae,
@@ -595,11 +596,13 @@ namespace Keitaiekids
             }
             else
             {
-                // A failed send unlocks the form immediately and logs status 9 with the error
-                // text. It returns before the balloon, so timBalloon is not started.
+                // A failed send unlocks the form immediately, forgets the card so that a tap
+                // retries, and logs status 9 with the error text. It returns before the balloon,
+                // so timBalloon is not restarted.
                 this.Cursor = Cursors.Default;
                 this.Enabled = true;
                 bDoing = false;
+                svFelicaId = "";
                 MessageBox.Show(inout + "メールが送れませんでした。\n先生に連絡してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 cCommon.putLog(kbn, idm, childNmae,
