@@ -481,6 +481,8 @@ namespace Keitaiekids
             }
             catch (Exception ex)
             {
+                // Polling goes on if the app continues after the error.
+                timPolling.Enabled = true;
                 throw new Exception(ex.Message, ex);
             }
         }
