@@ -91,6 +91,9 @@ namespace FelicaLib
         {
             if (pasorip != IntPtr.Zero)
             {
+                // The last poll's card handle is freed before the reader is closed.
+                felica_free(felicap);
+                felicap = IntPtr.Zero;
                 pasori_close(pasorip);
                 pasorip = IntPtr.Zero;
             }
