@@ -717,9 +717,11 @@ namespace Keitaiekids
 
         /// <summary>
         /// Reads one character at a time until the delimiter has just been read or the stream ends.
-        /// strCmp holds the trailing characters that still form a prefix of delimiter and is
-        /// cleared once they do not. For delimiter "\r\n" and input "ab\r\ncd": a and b clear it,
-        /// \r is kept, and \n completes the match. The result is "ab", and the reader is left at c.
+        /// strCmp holds the trailing characters that still form a prefix of delimiter and loses its
+        /// first characters until they do again. For delimiter "\r\n" and input "ab\r\ncd": a and
+        /// b are dropped, \r is kept, and \n completes the match. The result is "ab", and the
+        /// reader is left at c. For "ab\r\r\n" the first \r is dropped from strCmp, so the match
+        /// still completes and the result is "ab\r".
         /// </summary>
         public static string ReadLineEX(StreamReader sr, string delimiter)
         {
@@ -735,7 +737,7 @@ namespace Keitaiekids
                 strCmp.Append(strBuf);
                 if (!delimiter.StartsWith(strCmp.ToString()))
                 {
-                    strCmp.Clear();
+                    while (!delimiter.StartsWith(strCmp.ToString())) strCmp.Remove(0, 1);
                 }
                 else
                 {
