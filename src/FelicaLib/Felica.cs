@@ -127,7 +127,7 @@ namespace FelicaLib
             {
                 // The result is stored even when it is zero, so after a poll that finds no card,
                 // getIDm returns -1.
-                felicap = felica_polling(pasorip, 0xFFFF, 0x00, 0x00);
+                felicap = felica_polling(pasorip, (ushort)SystemCode.Any, 0x00, 0x00);
                 if (felicap != IntPtr.Zero)
                 {
                     ret = RETCODE0;
