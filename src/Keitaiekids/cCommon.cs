@@ -297,7 +297,6 @@ namespace Keitaiekids
             // both outcomes of getIDm.
             FelicaLib.Felica felica = null;
             short sRet = 0;
-            cCommon oCom = new cCommon();
 
             try
             {
@@ -579,8 +578,7 @@ namespace Keitaiekids
                 {
                     msg.CC.Add(new System.Net.Mail.MailAddress(CcAdd));
                 }
-                string strFwv = "";
-                strFwv = gsFwv.Substring(0, 3);
+                string strFwv = gsFwv.Substring(0, 3);
                 // When gsFwv starts with "4.0", the subject is encoded once as
                 // =?iso-2022-jp?B?...?=. Otherwise that ASCII encoded word is encoded a second
                 // time.
@@ -697,8 +695,7 @@ namespace Keitaiekids
             // has been removed, the lookup gives null and this line throws.
             DefaultTraceListener listener = (DefaultTraceListener)Trace.Listeners["Default"];
             listener.LogFileName = Path.Combine(gsAppDataPath, LOG_FILE);
-            string s;
-            s = "";
+            string s = "";
             // Fields are joined with bare commas in this order: time, kbn, idm, cnm, pnm, mail1,
             // mail2, sts, msg. Values are not quoted, so a comma inside one shifts the later
             // fields.

@@ -431,8 +431,7 @@ namespace Keitaiekids
                         string file = drConfig["SoundFilePath"].ToString();
                         if (File.Exists(file))
                         {
-                            SoundPlayer player = null;
-                            cCommon.PlaySound(player, file);
+                            cCommon.PlaySound(null, file);
                         }
                     }
                     else
@@ -440,8 +439,7 @@ namespace Keitaiekids
                         string file = Path.Combine(Application.StartupPath, cmn.SOUND_FILE);
                         if (File.Exists(file))
                         {
-                            SoundPlayer player = null;
-                            cCommon.PlaySound(player, file);
+                            cCommon.PlaySound(null, file);
                         }
                     }
                 }

@@ -1041,10 +1041,9 @@ namespace Keitaiekids
             {
                 // The chosen file is played once through cCommon.PlaySound before it is accepted;
                 // if playing throws, the error is shown and the previous path stays.
-                SoundPlayer player = null;
                 try
                 {
-                    cCommon.PlaySound(player, ofd.FileName);
+                    cCommon.PlaySound(null, ofd.FileName);
                 }
                 catch (InvalidOperationException ex)
                 {
@@ -1196,9 +1195,8 @@ namespace Keitaiekids
             // column and recomputes its Status.
             for (int i = this.dgvMailList.Rows.Count - 1; i >= 0; i--)
             {
-                DataRow drC = null;
                 string sChildKey = this.dgvMailList.Rows[i].Cells["FelicaID2"].Value.ToString();
-                drC = ((fChild)Owner).dChild1.tChild.FindByFelicaID(sChildKey);
+                DataRow drC = ((fChild)Owner).dChild1.tChild.FindByFelicaID(sChildKey);
 
                 // No send date, or a date before today, gives the other status regardless of
                 // Kubun.
@@ -1574,7 +1572,6 @@ namespace Keitaiekids
         {
             // The label is used only in the prompts; an unknown kind leaves it empty.
             string sNaiyou = "";
-            int iErrStt = 0;
             switch (kbn)
             {
                 case 1:
@@ -1591,7 +1588,7 @@ namespace Keitaiekids
                     break;
             }
 
-            iErrStt = 0;
+            int iErrStt = 0;
             // chkCount is the tracked number of checked rows; zero stops before any prompt or
             // send.
             if (this.chkCount == 0)
@@ -1609,18 +1606,15 @@ namespace Keitaiekids
                 // row does not stop the loop.
                 for (int ir = 0; ir < this.dgvMailList.Rows.Count; ir++)
                 {
-                    DataRow drC = null;
                     string sChildKey = this.dgvMailList.Rows[ir].Cells["FelicaID2"].Value.ToString();
                     // The dataset row is looked up by FelicaID for every row, checked or not.
-                    drC = ((fChild)Owner).dChild1.tChild.FindByFelicaID(sChildKey);
+                    DataRow drC = ((fChild)Owner).dChild1.tChild.FindByFelicaID(sChildKey);
 
                     if (Convert.ToBoolean(this.dgvMailList[0, ir].Value))
                     {
-                        string sIdm = "";
-                        string sChildName = "";
                         //キー
-                        sIdm = drC["FelicaID"].ToString();
-                        sChildName = drC["ChildName"].ToString();
+                        string sIdm = drC["FelicaID"].ToString();
+                        string sChildName = drC["ChildName"].ToString();
                         if (!(massMail(drC, sIdm, sChildName, kbn, ir)))
                         {
                             iErrStt = iErrStt + 1;
