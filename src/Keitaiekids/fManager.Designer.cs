@@ -1125,7 +1125,7 @@ namespace Keitaiekids
             this.cmbStatus.Name = "cmbStatus";
             this.cmbStatus.Size = new System.Drawing.Size(97, 23);
             this.cmbStatus.TabIndex = 2;
-            this.cmbStatus.SelectedIndexChanged += new System.EventHandler(this.cmbStatus_TextChanged);
+            this.cmbStatus.SelectedIndexChanged += new System.EventHandler(this.cmbStatus_SelectedIndexChanged);
             // 
             // dgvMailList
             // 

@@ -190,9 +190,9 @@ namespace Keitaiekids
             DateTime dt = DateTime.Now - ts;
             this.dateTimePicker1.Value = dt;
             this.dateTimePicker1.MaxDate = DateTime.Today;
-            // Setting index 0 on the drop-down list changes its text, which raises
-            // cmbStatus_TextChanged and binds dgvMailList to the whole child table; statusRefresh
-            // below needs that binding to have rows to walk.
+            // Setting index 0 on the drop-down list raises cmbStatus_SelectedIndexChanged, which
+            // binds dgvMailList to the whole child table; statusRefresh below needs that binding to
+            // have rows to walk.
             this.cmbStatus.SelectedIndex = 0;
             // Recomputes each child's Status from its last send date and kind, so the status
             // filter and column are current when the tab is first shown.
@@ -1093,9 +1093,9 @@ namespace Keitaiekids
         }
 
         /// <summary>
-        /// 入退室状況のテキスト変更
+        /// 入退室状況の選択変更
         /// </summary>
-        private void cmbStatus_TextChanged(object sender, EventArgs e)
+        private void cmbStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 is the all-children entry; any other entry filters on Status equal to the
             // item text, so choosing the in entry gives RowFilter "Status = '入室'".
