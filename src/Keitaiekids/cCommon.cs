@@ -38,7 +38,7 @@ namespace Keitaiekids
         public string EVBENEX_KEKIDS = @"Evbenex\kekids";
         public string CHILD_DATA = "children.xml";
         public string CHILD_DATA_CSV = "children.csv";
-        public string CONGIG_DATA = "config.xml";
+        public string CONFIG_DATA = "config.xml";
         public string FELICA_DLL = "felicaPasori.dll";
         public string SOUND_FILE = "felicaread.wav";
         public string HELP_FILE = "pinponkids.pdf";
@@ -664,25 +664,25 @@ namespace Keitaiekids
 
         //本文置換処理
         //（置き換え対象文字列, 該当データ行, 設備名, 管理者名, 管理者TEL）
-        public static string repKigou(string taget, DataRow row, string confShisetsu, string confOwner, string confTel)
+        public static string repKigou(string target, DataRow row, string confShisetsu, string confOwner, string confTel)
         {
             // Tokens are replaced in this fixed order by plain string replacement. A value that
             // holds a later token is expanded again: a facility name containing %T1% ends up as
             // the date.
-            taget = taget.Replace("%S1%", confShisetsu);
-            taget = taget.Replace("%S2%", confOwner);
-            taget = taget.Replace("%S3%", confTel);
+            target = target.Replace("%S1%", confShisetsu);
+            target = target.Replace("%S2%", confOwner);
+            target = target.Replace("%S3%", confTel);
 
             // row must have ChildName and ParentName columns, or the indexer throws
             // ArgumentException; a DBNull value becomes an empty string.
-            taget = taget.Replace("%J1%", row["ChildName"].ToString());
-            taget = taget.Replace("%J2%", row["ParentName"].ToString());
+            target = target.Replace("%J1%", row["ChildName"].ToString());
+            target = target.Replace("%J2%", row["ParentName"].ToString());
             // %T1% becomes the local date as year, month and day, and %T2% the 24-hour time. The
             // '/' in the format is the current culture's date separator.
-            taget = taget.Replace("%T1%", DateTime.Now.ToString("yyyy/MM/dd"));
-            taget = taget.Replace("%T2%", DateTime.Now.ToString("HH:mm:ss"));
+            target = target.Replace("%T1%", DateTime.Now.ToString("yyyy/MM/dd"));
+            target = target.Replace("%T2%", DateTime.Now.ToString("HH:mm:ss"));
 
-            return taget;
+            return target;
         }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace Keitaiekids
                 // Stored as fChild_Load reads it back: encrypted with cmn.KEY_PW.
                 dConfig dConfig1 = ((fChild)Owner).dConfig1;
                 dConfig1.tCongig[0]["KanriPassword"] = cCommon.EncryptString(txtPassword.Text, cmn.KEY_PW);
-                dConfig1.WriteXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONGIG_DATA));
+                dConfig1.WriteXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONFIG_DATA));
                 cCommon.gsKanriPassword = txtPassword.Text;
             }
             this.DialogResult = DialogResult.OK;

@@ -121,9 +121,9 @@ namespace Keitaiekids
         {
             cCommon.gsAppDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), cmn.EVBENEX_KEKIDS);
 
-            if (!File.Exists(Path.Combine(cCommon.gsAppDataPath, cmn.CONGIG_DATA)))
+            if (!File.Exists(Path.Combine(cCommon.gsAppDataPath, cmn.CONFIG_DATA)))
             {
-                MessageBox.Show(cmn.CONGIG_DATA + " がみつかりません。\n再インストールしてください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(cmn.CONFIG_DATA + " がみつかりません。\n再インストールしてください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(1);
                 return;
             }
@@ -221,7 +221,7 @@ namespace Keitaiekids
 
             // Settings come from the first row of tCongig; every read below assumes that row
             // exists.
-            this.dConfig1.ReadXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONGIG_DATA));
+            this.dConfig1.ReadXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONFIG_DATA));
             // BalloonDuration serves both as the balloon display time and as the interval of the
             // timer that unlocks the form.
             cCommon.giBalloonDuration = (int)dConfig1.tCongig[0]["BalloonDuration"];
@@ -252,7 +252,7 @@ namespace Keitaiekids
             {
                 cCommon.giSmtpTimeout = 30000;
                 this.dConfig1.tCongig[0]["SmtpTimeout"] = 30000;
-                this.dConfig1.WriteXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONGIG_DATA));
+                this.dConfig1.WriteXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONFIG_DATA));
             }
             else
             {
@@ -262,7 +262,7 @@ namespace Keitaiekids
             {
                 cCommon.giPopReceiveTimeout = 10000;
                 this.dConfig1.tCongig[0]["PopReceiveTimeout"] = 10000;
-                this.dConfig1.WriteXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONGIG_DATA));
+                this.dConfig1.WriteXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONFIG_DATA));
             }
             else
             {
@@ -272,7 +272,7 @@ namespace Keitaiekids
             {
                 cCommon.giPopSendTimeout = 10000;
                 this.dConfig1.tCongig[0]["PopSendTimeout"] = 10000;
-                this.dConfig1.WriteXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONGIG_DATA));
+                this.dConfig1.WriteXml(Path.Combine(cCommon.gsAppDataPath, cmn.CONFIG_DATA));
             }
             else
             {
@@ -378,7 +378,7 @@ namespace Keitaiekids
                 // The timer is stopped on entry so a slow tick (dialogs, mail) cannot re-enter.
                 // Each normal exit path turns it back on.
                 timPolling.Enabled = false;
-                string childNmae = "";
+                string childName = "";
                 DataRow dtRow = null;
                 string idm = "";
                 // A failed read, such as no card on the reader, just resumes polling silently. An
@@ -388,7 +388,7 @@ namespace Keitaiekids
                     dtRow = dChild1.tChild.FindByFelicaID(idm);
                     if (dtRow != null)
                     {
-                        childNmae = dtRow["ChildName"].ToString();
+                        childName = dtRow["ChildName"].ToString();
                     }
                     else
                     {
@@ -461,7 +461,7 @@ namespace Keitaiekids
                         return;
                     }
                 }
-                this.sendMail(dtRow, idm, childNmae);
+                this.sendMail(dtRow, idm, childName);
                 timPolling.Enabled = true;
             }
             catch (EvbenexException ex)
@@ -485,7 +485,7 @@ namespace Keitaiekids
             }
         }
 
-        private void sendMail(DataRow dtRow, string idm, string childNmae)
+        private void sendMail(DataRow dtRow, string idm, string childName)
         {
             // Locks the form and shows the wait cursor until timBalloon ticks after success, or
             // until one of the failure branches below unlocks it.
@@ -531,7 +531,7 @@ namespace Keitaiekids
                     svFelicaId = "";
                     MessageBox.Show(inout + "メールが送れませんでした。\n先生に連絡してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                    cCommon.putLog(kbn, idm, childNmae,
+                    cCommon.putLog(kbn, idm, childName,
                                     dtRow["ParentName"].ToString(),
                                     dtRow["Mail1"].ToString(),
                                     dtRow["Mail2"].ToString(),
@@ -558,14 +558,14 @@ namespace Keitaiekids
                     {
                         Subject += cCommon.repKigou(dConfig1.tCongig[0]["InSubject"].ToString(), dtRow, dConfig1.tCongig[0]["Shisetsu"].ToString(), dConfig1.tCongig[0]["Owner"].ToString(), dConfig1.tCongig[0]["Tel"].ToString());
                         Body = cCommon.repKigou(dConfig1.tCongig[0]["InBody"].ToString(), dtRow, dConfig1.tCongig[0]["Shisetsu"].ToString(), dConfig1.tCongig[0]["Owner"].ToString(), dConfig1.tCongig[0]["Tel"].ToString());
-                        balloon = childNmae + "さん\n保護者の方に" + inout + "メールを送りました^^";
+                        balloon = childName + "さん\n保護者の方に" + inout + "メールを送りました^^";
                         break;
                     }
                 case 2://退室
                     {
                         Subject += cCommon.repKigou(dConfig1.tCongig[0]["OutSubject"].ToString(), dtRow, dConfig1.tCongig[0]["Shisetsu"].ToString(), dConfig1.tCongig[0]["Owner"].ToString(), dConfig1.tCongig[0]["Tel"].ToString());
                         Body = cCommon.repKigou(dConfig1.tCongig[0]["OutBody"].ToString(), dtRow, dConfig1.tCongig[0]["Shisetsu"].ToString(), dConfig1.tCongig[0]["Owner"].ToString(), dConfig1.tCongig[0]["Tel"].ToString());
-                        balloon = childNmae + "さん\n保護者の方に" + inout + "メールを送りました^^";
+                        balloon = childName + "さん\n保護者の方に" + inout + "メールを送りました^^";
                         break;
                     }
             }
@@ -581,7 +581,7 @@ namespace Keitaiekids
                                 , (bool)dConfig1.tCongig[0]["Ssl"], out sErrMsg))
             {
                 // A successful send is logged with status 0 and an empty message.
-                cCommon.putLog(kbn, idm, childNmae,
+                cCommon.putLog(kbn, idm, childName,
                                 dtRow["ParentName"].ToString(),
                                 dtRow["Mail1"].ToString(),
                                 dtRow["Mail2"].ToString(),
@@ -605,7 +605,7 @@ namespace Keitaiekids
                 svFelicaId = "";
                 MessageBox.Show(inout + "メールが送れませんでした。\n先生に連絡してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                cCommon.putLog(kbn, idm, childNmae,
+                cCommon.putLog(kbn, idm, childName,
                                 dtRow["ParentName"].ToString(),
                                 dtRow["Mail1"].ToString(),
                                 dtRow["Mail2"].ToString(),

@@ -89,79 +89,79 @@ namespace Keitaiekids
             // Owner must be the fChild that opened this form, and its config table must have a row
             // at index 0; the cast and Rows[0] throw otherwise. The row is the shared object
             // itself, so writes to it are seen by the owner at once.
-            DataRow drCongig = ((fChild)Owner).dConfig1.tCongig.Rows[0];
+            DataRow drConfig = ((fChild)Owner).dConfig1.tCongig.Rows[0];
             // Only the rest and free templates get default text when empty; the in and out
             // templates have no default and must be filled by the user before OK succeeds.
-            if (drCongig["RestSubject"].ToString() == "")
+            if (drConfig["RestSubject"].ToString() == "")
             {
                 // The default is written into the shared row rather than only into the text box,
                 // so any later WriteXml of dConfig1 stores it, including the one done by the
                 // password reset.
-                drCongig["RestSubject"] = "【確認】%S1%よりお知らせ";
+                drConfig["RestSubject"] = "【確認】%S1%よりお知らせ";
             }
-            if (drCongig["RestBody"].ToString() == "")
+            if (drConfig["RestBody"].ToString() == "")
             {
-                drCongig["RestBody"] = "%J2%様\r\n\r\n%J1%さんがまだ入室されておりません。\r\nお休みでしょうか。\r\n\r\n%S1%\r\n%S2%\r\n%S3%";
+                drConfig["RestBody"] = "%J2%様\r\n\r\n%J1%さんがまだ入室されておりません。\r\nお休みでしょうか。\r\n\r\n%S1%\r\n%S2%\r\n%S3%";
             }
-            if (drCongig["FreeSubject"].ToString() == "")
+            if (drConfig["FreeSubject"].ToString() == "")
             {
-                drCongig["FreeSubject"] = "%S1%よりお知らせ";
+                drConfig["FreeSubject"] = "%S1%よりお知らせ";
             }
-            if (drCongig["FreeBody"].ToString() == "")
+            if (drConfig["FreeBody"].ToString() == "")
             {
-                drCongig["FreeBody"] = "%J2%様\r\n\r\n○月○日は○○○のため、お休みとさせていただきます。\r\n\r\n%S1%\r\n%S2%\r\n%S3%";
+                drConfig["FreeBody"] = "%J2%様\r\n\r\n○月○日は○○○のため、お休みとさせていただきます。\r\n\r\n%S1%\r\n%S2%\r\n%S3%";
             }
 
-            txtShisetsu.Text = drCongig["Shisetsu"].ToString();
-            txtOwner.Text = drCongig["Owner"].ToString();
-            txtTel.Text = drCongig["Tel"].ToString();
-            txtMail.Text = drCongig["Mail"].ToString();
+            txtShisetsu.Text = drConfig["Shisetsu"].ToString();
+            txtOwner.Text = drConfig["Owner"].ToString();
+            txtTel.Text = drConfig["Tel"].ToString();
+            txtMail.Text = drConfig["Mail"].ToString();
             // The Cc column is unboxed straight to bool, so a DBNull value in it would throw
             // InvalidCastException here; the same holds for SmtpAuth, Ssl and PopBeforeSmtp below.
-            chkCc.Checked = (bool)drCongig["Cc"];
+            chkCc.Checked = (bool)drConfig["Cc"];
             // The confirm-before-send setting is taken from the static
             // cCommon.gbConfirmBeforeSend, not from the row, while btnOk_Click writes both.
             chkConfirmBeforeSend.Checked = cCommon.gbConfirmBeforeSend;
 
-            txtSmtpServer.Text = drCongig["SmtpServer"].ToString();
-            txtSmtpPort.Text = drCongig["SmtpPort"].ToString();
-            chkSmtpAuth.Checked = (bool)drCongig["SmtpAuth"];
-            chkSsl.Checked = (bool)drCongig["Ssl"];
-            txtSmtpUserId.Text = drCongig["SmtpUserId"].ToString();
+            txtSmtpServer.Text = drConfig["SmtpServer"].ToString();
+            txtSmtpPort.Text = drConfig["SmtpPort"].ToString();
+            chkSmtpAuth.Checked = (bool)drConfig["SmtpAuth"];
+            chkSsl.Checked = (bool)drConfig["Ssl"];
+            txtSmtpUserId.Text = drConfig["SmtpUserId"].ToString();
             // Stored passwords are encrypted with cmn.KEY_PW; an empty stored value skips
             // decryption and leaves the box empty, and btnOk_Click encrypts with the same key on
             // save.
-            string sPw = drCongig["SmtpPassword"].ToString();
+            string sPw = drConfig["SmtpPassword"].ToString();
             if (sPw != "")
             {
                 txtSmtpPassword.Text = cCommon.DecryptString(sPw, cmn.KEY_PW);
             }
-            chkPopBeforeSmtp.Checked = (bool)drCongig["PopBeforeSmtp"];
-            txtPopServer.Text = drCongig["PopServer"].ToString();
-            txtPopPort.Text = drCongig["PopPort"].ToString();
-            txtPopUserId.Text = drCongig["PopUserId"].ToString();
+            chkPopBeforeSmtp.Checked = (bool)drConfig["PopBeforeSmtp"];
+            txtPopServer.Text = drConfig["PopServer"].ToString();
+            txtPopPort.Text = drConfig["PopPort"].ToString();
+            txtPopUserId.Text = drConfig["PopUserId"].ToString();
             // The same variable is reused for the POP password, which follows the same empty-check
             // and decryption rule as the SMTP one.
-            sPw = drCongig["PopPassword"].ToString();
+            sPw = drConfig["PopPassword"].ToString();
             if (sPw != "")
             {
                 txtPopPassword.Text = cCommon.DecryptString(sPw, cmn.KEY_PW);
             }
 
-            txtInSubject.Text = drCongig["InSubject"].ToString();
-            txtInBody.Text = drCongig["InBody"].ToString();
-            txtOutSubject.Text = drCongig["OutSubject"].ToString();
-            txtOutBody.Text = drCongig["OutBody"].ToString();
-            txtRestSubject.Text = drCongig["RestSubject"].ToString();
-            txtRestBody.Text = drCongig["RestBody"].ToString();
-            txtFreeSubject.Text = drCongig["FreeSubject"].ToString();
-            txtFreeBody.Text = drCongig["FreeBody"].ToString();
-            txtSound.Text = drCongig["SoundFilePath"].ToString();
+            txtInSubject.Text = drConfig["InSubject"].ToString();
+            txtInBody.Text = drConfig["InBody"].ToString();
+            txtOutSubject.Text = drConfig["OutSubject"].ToString();
+            txtOutBody.Text = drConfig["OutBody"].ToString();
+            txtRestSubject.Text = drConfig["RestSubject"].ToString();
+            txtRestBody.Text = drConfig["RestBody"].ToString();
+            txtFreeSubject.Text = drConfig["FreeSubject"].ToString();
+            txtFreeBody.Text = drConfig["FreeBody"].ToString();
+            txtSound.Text = drConfig["SoundFilePath"].ToString();
 
             // Colours are stored as HTML strings in the form btnOk_Click writes, for example
             // "#FF8000", which FromHtml turns into R=255, G=128, B=0.
-            lblInBackColor.BackColor = ColorTranslator.FromHtml(drCongig["InBackColor"].ToString());
-            lblOutBackColor.BackColor = ColorTranslator.FromHtml(drCongig["OutBackColor"].ToString());
+            lblInBackColor.BackColor = ColorTranslator.FromHtml(drConfig["InBackColor"].ToString());
+            lblOutBackColor.BackColor = ColorTranslator.FromHtml(drConfig["OutBackColor"].ToString());
 
             //
             //画面項目表示制御
@@ -699,57 +699,57 @@ namespace Keitaiekids
             {
                 // Only after the Yes answer are the text boxes copied into the shared config row;
                 // answering No leaves the row and the files untouched.
-                DataRow drCongig = ((fChild)Owner).dConfig1.tCongig.Rows[0];
+                DataRow drConfig = ((fChild)Owner).dConfig1.tCongig.Rows[0];
 
-                drCongig["Shisetsu"] = txtShisetsu.Text;
-                drCongig["Owner"] = txtOwner.Text;
-                drCongig["Tel"] = txtTel.Text;
-                drCongig["Mail"] = txtMail.Text;
-                drCongig["Cc"] = chkCc.Checked;
+                drConfig["Shisetsu"] = txtShisetsu.Text;
+                drConfig["Owner"] = txtOwner.Text;
+                drConfig["Tel"] = txtTel.Text;
+                drConfig["Mail"] = txtMail.Text;
+                drConfig["Cc"] = chkCc.Checked;
                 // The setting is stored both in the row and in the static flag, so other code
                 // reading cCommon.gbConfirmBeforeSend sees the change without reloading the
                 // config.
-                drCongig["ConfirmBeforeSend"] = chkConfirmBeforeSend.Checked;
+                drConfig["ConfirmBeforeSend"] = chkConfirmBeforeSend.Checked;
                 cCommon.gbConfirmBeforeSend = chkConfirmBeforeSend.Checked;
 
-                drCongig["SmtpServer"] = txtSmtpServer.Text;
-                drCongig["SmtpPort"] = txtSmtpPort.Text;
-                drCongig["SmtpAuth"] = chkSmtpAuth.Checked;
-                drCongig["Ssl"] = chkSsl.Checked;
-                drCongig["SmtpUserId"] = txtSmtpUserId.Text;
+                drConfig["SmtpServer"] = txtSmtpServer.Text;
+                drConfig["SmtpPort"] = txtSmtpPort.Text;
+                drConfig["SmtpAuth"] = chkSmtpAuth.Checked;
+                drConfig["Ssl"] = chkSsl.Checked;
+                drConfig["SmtpUserId"] = txtSmtpUserId.Text;
                 // Passwords are stored encrypted with cmn.KEY_PW, matching the decryption in
                 // fManager_Load.
-                drCongig["SmtpPassword"] = cCommon.EncryptString(txtSmtpPassword.Text, cmn.KEY_PW);
-                drCongig["PopBeforeSmtp"] = chkPopBeforeSmtp.Checked;
-                drCongig["PopServer"] = txtPopServer.Text;
-                drCongig["PopPort"] = txtPopPort.Text;
-                drCongig["PopUserId"] = txtPopUserId.Text;
-                drCongig["PopPassword"] = cCommon.EncryptString(txtPopPassword.Text, cmn.KEY_PW);
+                drConfig["SmtpPassword"] = cCommon.EncryptString(txtSmtpPassword.Text, cmn.KEY_PW);
+                drConfig["PopBeforeSmtp"] = chkPopBeforeSmtp.Checked;
+                drConfig["PopServer"] = txtPopServer.Text;
+                drConfig["PopPort"] = txtPopPort.Text;
+                drConfig["PopUserId"] = txtPopUserId.Text;
+                drConfig["PopPassword"] = cCommon.EncryptString(txtPopPassword.Text, cmn.KEY_PW);
 
-                drCongig["InSubject"] = txtInSubject.Text;
-                drCongig["InBody"] = txtInBody.Text;
-                drCongig["OutSubject"] = txtOutSubject.Text;
-                drCongig["OutBody"] = txtOutBody.Text;
-                drCongig["RestSubject"] = txtRestSubject.Text;
-                drCongig["RestBody"] = txtRestBody.Text;
-                drCongig["FreeSubject"] = txtFreeSubject.Text;
-                drCongig["FreeBody"] = txtFreeBody.Text;
-                drCongig["SoundFilePath"] = txtSound.Text;
+                drConfig["InSubject"] = txtInSubject.Text;
+                drConfig["InBody"] = txtInBody.Text;
+                drConfig["OutSubject"] = txtOutSubject.Text;
+                drConfig["OutBody"] = txtOutBody.Text;
+                drConfig["RestSubject"] = txtRestSubject.Text;
+                drConfig["RestBody"] = txtRestBody.Text;
+                drConfig["FreeSubject"] = txtFreeSubject.Text;
+                drConfig["FreeBody"] = txtFreeBody.Text;
+                drConfig["SoundFilePath"] = txtSound.Text;
 
                 // Keeps only RGB as two-digit hex, so R=255, G=128, B=0 becomes "#FF8000" and any
                 // alpha is dropped; the owner's first tab gets the colour straight away.
-                drCongig["InBackColor"] = string.Format("#{0:X2}{1:X2}{2:X2}", 
+                drConfig["InBackColor"] = string.Format("#{0:X2}{1:X2}{2:X2}", 
                         lblInBackColor.BackColor.R, lblInBackColor.BackColor.G, lblInBackColor.BackColor.B);
                 ((fChild)Owner).tabPage1.BackColor = lblInBackColor.BackColor;
 
                 // The same format is used for the out colour, and the owner's second tab is
                 // recoloured immediately.
-                drCongig["OutBackColor"] = string.Format("#{0:X2}{1:X2}{2:X2}",
+                drConfig["OutBackColor"] = string.Format("#{0:X2}{1:X2}{2:X2}",
                         lblOutBackColor.BackColor.R, lblOutBackColor.BackColor.G, lblOutBackColor.BackColor.B);
                 ((fChild)Owner).tabPage2.BackColor = lblOutBackColor.BackColor;
 
                 ((fChild)Owner).dConfig1.WriteXml(Path.Combine(
-                                    cCommon.gsAppDataPath, cmn.CONGIG_DATA));
+                                    cCommon.gsAppDataPath, cmn.CONFIG_DATA));
                 ((fChild)Owner).dChild1.WriteXml(Path.Combine(
                                     cCommon.gsAppDataPath, cmn.CHILD_DATA));
 
@@ -861,10 +861,10 @@ namespace Keitaiekids
         {
             // Works on the shared config row and writes it straight to disk, apart from the OK
             // save path.
-            DataRow drCongig = ((fChild)Owner).dConfig1.tCongig.Rows[0];
+            DataRow drConfig = ((fChild)Owner).dConfig1.tCongig.Rows[0];
             // The comparison is with the boxed column value, so only an actual empty string counts
             // as "not set".
-            if (String.Empty.Equals(drCongig["KanriPassword"]))
+            if (String.Empty.Equals(drConfig["KanriPassword"]))
             {
                 MessageBox.Show("パスワードは設定されていません。", "確認",
                                 MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
@@ -880,10 +880,10 @@ namespace Keitaiekids
                 // Writing dConfig1 here also stores anything already placed in the row, such as
                 // the template defaults from fManager_Load, but not text-box edits, which only
                 // reach the row through OK.
-                drCongig["KanriPassword"] = string.Empty;
+                drConfig["KanriPassword"] = string.Empty;
 
                 ((fChild)Owner).dConfig1.WriteXml(Path.Combine(
-                                       cCommon.gsAppDataPath, cmn.CONGIG_DATA));
+                                       cCommon.gsAppDataPath, cmn.CONFIG_DATA));
                 MessageBox.Show("パスワードを消去しました。\r\n次回、設定画面を開く際に新しいパスワードを設定してください。", "確認",
                                 MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 
@@ -1645,7 +1645,7 @@ namespace Keitaiekids
         /// <summary>
         /// メール送る
         /// </summary>
-        private bool massMail(DataRow dtRow, string idm, string childNmae, int kbn, int rowNo)
+        private bool massMail(DataRow dtRow, string idm, string childName, int kbn, int rowNo)
         {
             string sErrMsg;
 
@@ -1663,7 +1663,7 @@ namespace Keitaiekids
                 {
                     // ログファイルへの記録
 
-                    cCommon.putLog(kbn, idm, childNmae, dtRow["ParentName"].ToString(), dtRow["Mail1"].ToString(), dtRow["Mail2"].ToString(), 9, sErrMsg);
+                    cCommon.putLog(kbn, idm, childName, dtRow["ParentName"].ToString(), dtRow["Mail1"].ToString(), dtRow["Mail2"].ToString(), 9, sErrMsg);
                     return false;
                 }
 
@@ -1730,7 +1730,7 @@ namespace Keitaiekids
                     )
                 {
                     //ログファイルへの記録
-                    cCommon.putLog(kbn, idm, childNmae, dtRow["ParentName"].ToString(), dtRow["Mail1"].ToString(), dtRow["Mail2"].ToString(), 0, "");
+                    cCommon.putLog(kbn, idm, childName, dtRow["ParentName"].ToString(), dtRow["Mail1"].ToString(), dtRow["Mail2"].ToString(), 0, "");
 
                     //メール送信済のチェックを外す
                     this.dgvMailList[0, rowNo].Value = false;
@@ -1752,7 +1752,7 @@ namespace Keitaiekids
                 else
                 {
                     //ログファイルへの記録
-                    cCommon.putLog(kbn, idm, childNmae, dtRow["ParentName"].ToString(), dtRow["Mail1"].ToString(), dtRow["Mail2"].ToString(), 9, sErrMsg);
+                    cCommon.putLog(kbn, idm, childName, dtRow["ParentName"].ToString(), dtRow["Mail1"].ToString(), dtRow["Mail2"].ToString(), 9, sErrMsg);
 
                     return false;
                 }
