@@ -223,19 +223,19 @@ namespace Keitaiekids
         /// </summary>
         /// <param name="target"></param>
         /// <returns></returns>
-        public static bool IsValiHankakuKanaString(string target)
+        public static bool HasHankakuKana(string target)
         {
             // 正規表現による書式チェック
             if (System.Text.RegularExpressions.Regex.IsMatch(target,
                 @"[\uFF61-\uFF9F]",
                 System.Text.RegularExpressions.RegexOptions.IgnoreCase))
             {
-                //書式正常時
+                //半角カナを含む時
                 return true;
             }
             else
             {
-                //書式異常時
+                //含まない時
                 return false;
             }
         }

@@ -127,7 +127,7 @@ namespace Keitaiekids
             {
                 sErr = sName + "が入力されていません。";
             }
-            else if (bName && cCommon.IsValiHankakuKanaString(txt.Text))
+            else if (bName && cCommon.HasHankakuKana(txt.Text))
             {
                 sErr = sName + "に半角カナ文字を含むことはできません。";
             }

@@ -403,10 +403,9 @@ namespace Keitaiekids
                 txtShisetsu.Focus();
                 return;
             }
-            // IsValiHankakuKanaString returning true means the text contains half-width kana,
-            // which is rejected; the same rule is applied to the owner name and to every template
-            // subject and body.
-            if (cCommon.IsValiHankakuKanaString(txtShisetsu.Text))
+            // Text that contains half-width kana is rejected; the same rule is applied to the owner
+            // name and to every template subject and body.
+            if (cCommon.HasHankakuKana(txtShisetsu.Text))
             {
                 MessageBox.Show("施設名称に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -420,7 +419,7 @@ namespace Keitaiekids
             // typed.
             if (txtOwner.Text != "")
             {
-                if (cCommon.IsValiHankakuKanaString(txtOwner.Text))
+                if (cCommon.HasHankakuKana(txtOwner.Text))
                 {
                     MessageBox.Show("代表者名に半角カナ文字を含むことはできません。", "エラー",
                                      MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -557,7 +556,7 @@ namespace Keitaiekids
                 txtInSubject.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtInSubject.Text))
+            if (cCommon.HasHankakuKana(txtInSubject.Text))
             {
                 MessageBox.Show("入室用件名に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -574,7 +573,7 @@ namespace Keitaiekids
                 txtInBody.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtInBody.Text))
+            if (cCommon.HasHankakuKana(txtInBody.Text))
             {
                 MessageBox.Show("入室用本文に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -592,7 +591,7 @@ namespace Keitaiekids
                 txtOutSubject.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtOutSubject.Text))
+            if (cCommon.HasHankakuKana(txtOutSubject.Text))
             {
                 MessageBox.Show("退室用件名に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -609,7 +608,7 @@ namespace Keitaiekids
                 txtOutBody.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtOutBody.Text))
+            if (cCommon.HasHankakuKana(txtOutBody.Text))
             {
                 MessageBox.Show("退室用本文に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -629,7 +628,7 @@ namespace Keitaiekids
                 txtRestSubject.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtRestSubject.Text))
+            if (cCommon.HasHankakuKana(txtRestSubject.Text))
             {
                 MessageBox.Show("確認用件名に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -646,7 +645,7 @@ namespace Keitaiekids
                 txtRestBody.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtRestBody.Text))
+            if (cCommon.HasHankakuKana(txtRestBody.Text))
             {
                 MessageBox.Show("確認用本文に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -664,7 +663,7 @@ namespace Keitaiekids
                 txtFreeSubject.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtFreeSubject.Text))
+            if (cCommon.HasHankakuKana(txtFreeSubject.Text))
             {
                 MessageBox.Show("フリーメール用件名に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -681,7 +680,7 @@ namespace Keitaiekids
                 txtFreeBody.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtFreeBody.Text))
+            if (cCommon.HasHankakuKana(txtFreeBody.Text))
             {
                 MessageBox.Show("フリーメール用本文に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -960,18 +959,18 @@ namespace Keitaiekids
                                 // The threshold is formatted as yyyy/MM/dd and compared with the
                                 // first ten characters of each line, so each log line is expected
                                 // to start with its date in that form.
-                                string sToday = (this.dateTimePicker1.Value).ToString("yyyy/MM/dd");
+                                string sLimitDate = (this.dateTimePicker1.Value).ToString("yyyy/MM/dd");
                                 // Lines are split by cCommon.ReadLineEX on Environment.NewLine, the
                                 // end that putLog's Trace.WriteLine gives each line; a line shorter
                                 // than ten characters makes Substring throw, which lands in the
                                 // catch and restores the backup.
                                 string sLine = cCommon.ReadLineEX(sr, Environment.NewLine);
-                                int iFukyou = sToday.CompareTo(sLine.Substring(0, 10));
+                                int iCompare = sLimitDate.CompareTo(sLine.Substring(0, 10));
 
                                 // CompareTo returns 0 or less when the line's date is on or after
                                 // the threshold, so entries dated on the chosen day itself are
                                 // kept.
-                                if (iFukyou <= 0)
+                                if (iCompare <= 0)
                                 {
                                     sw.WriteLine(sLine);
                                 }
@@ -1272,7 +1271,7 @@ namespace Keitaiekids
                 txtShisetsu.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtShisetsu.Text))
+            if (cCommon.HasHankakuKana(txtShisetsu.Text))
             {
                 MessageBox.Show("施設名称に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1284,7 +1283,7 @@ namespace Keitaiekids
 
             if (txtOwner.Text != "")
             {
-                if (cCommon.IsValiHankakuKanaString(txtOwner.Text))
+                if (cCommon.HasHankakuKana(txtOwner.Text))
                 {
                     MessageBox.Show("代表者名に半角カナ文字を含むことはできません。", "エラー",
                                      MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1302,7 +1301,7 @@ namespace Keitaiekids
                 txtInSubject.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtInSubject.Text))
+            if (cCommon.HasHankakuKana(txtInSubject.Text))
             {
                 MessageBox.Show("入室用件名に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1319,7 +1318,7 @@ namespace Keitaiekids
                 txtInBody.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtInBody.Text))
+            if (cCommon.HasHankakuKana(txtInBody.Text))
             {
                 MessageBox.Show("入室用本文に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1348,7 +1347,7 @@ namespace Keitaiekids
                 txtShisetsu.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtShisetsu.Text))
+            if (cCommon.HasHankakuKana(txtShisetsu.Text))
             {
                 MessageBox.Show("施設名称に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1360,7 +1359,7 @@ namespace Keitaiekids
 
             if (txtOwner.Text != "")
             {
-                if (cCommon.IsValiHankakuKanaString(txtOwner.Text))
+                if (cCommon.HasHankakuKana(txtOwner.Text))
                 {
                     MessageBox.Show("代表者名に半角カナ文字を含むことはできません。", "エラー",
                                      MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1379,7 +1378,7 @@ namespace Keitaiekids
                 txtOutSubject.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtOutSubject.Text))
+            if (cCommon.HasHankakuKana(txtOutSubject.Text))
             {
                 MessageBox.Show("退室用件名に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1396,7 +1395,7 @@ namespace Keitaiekids
                 txtOutBody.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtOutBody.Text))
+            if (cCommon.HasHankakuKana(txtOutBody.Text))
             {
                 MessageBox.Show("退室用本文に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1425,7 +1424,7 @@ namespace Keitaiekids
                 txtShisetsu.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtShisetsu.Text))
+            if (cCommon.HasHankakuKana(txtShisetsu.Text))
             {
                 MessageBox.Show("施設名称に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1437,7 +1436,7 @@ namespace Keitaiekids
 
             if (txtOwner.Text != "")
             {
-                if (cCommon.IsValiHankakuKanaString(txtOwner.Text))
+                if (cCommon.HasHankakuKana(txtOwner.Text))
                 {
                     MessageBox.Show("代表者名に半角カナ文字を含むことはできません。", "エラー",
                                      MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1455,7 +1454,7 @@ namespace Keitaiekids
                 txtRestSubject.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtRestSubject.Text))
+            if (cCommon.HasHankakuKana(txtRestSubject.Text))
             {
                 MessageBox.Show("確認用件名に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1472,7 +1471,7 @@ namespace Keitaiekids
                 txtRestBody.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtRestBody.Text))
+            if (cCommon.HasHankakuKana(txtRestBody.Text))
             {
                 MessageBox.Show("確認用本文に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1501,7 +1500,7 @@ namespace Keitaiekids
                 txtShisetsu.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtShisetsu.Text))
+            if (cCommon.HasHankakuKana(txtShisetsu.Text))
             {
                 MessageBox.Show("施設名称に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1513,7 +1512,7 @@ namespace Keitaiekids
 
             if (txtOwner.Text != "")
             {
-                if (cCommon.IsValiHankakuKanaString(txtOwner.Text))
+                if (cCommon.HasHankakuKana(txtOwner.Text))
                 {
                     MessageBox.Show("代表者名に半角カナ文字を含むことはできません。", "エラー",
                                      MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1531,7 +1530,7 @@ namespace Keitaiekids
                 txtFreeSubject.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtFreeSubject.Text))
+            if (cCommon.HasHankakuKana(txtFreeSubject.Text))
             {
                 MessageBox.Show("フリーメール用件名に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1548,7 +1547,7 @@ namespace Keitaiekids
                 txtFreeBody.Focus();
                 return;
             }
-            if (cCommon.IsValiHankakuKanaString(txtFreeBody.Text))
+            if (cCommon.HasHankakuKana(txtFreeBody.Text))
             {
                 MessageBox.Show("フリーメール用本文に半角カナ文字を含むことはできません。", "エラー",
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
