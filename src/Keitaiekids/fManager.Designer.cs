@@ -137,7 +137,7 @@ namespace Keitaiekids
             this.txtSound = new System.Windows.Forms.TextBox();
             this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
             this.label11 = new System.Windows.Forms.Label();
-            this.btnCansel = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.btnOk = new System.Windows.Forms.Button();
             this.btnHelp = new System.Windows.Forms.Button();
             this.lblCopyright = new System.Windows.Forms.Label();
@@ -1411,16 +1411,16 @@ namespace Keitaiekids
             this.label11.TabIndex = 4;
             this.label11.Text = "送信ログの消去";
             // 
-            // btnCansel
+            // btnCancel
             // 
-            this.btnCansel.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnCansel.Location = new System.Drawing.Point(391, 396);
-            this.btnCansel.Name = "btnCansel";
-            this.btnCansel.Size = new System.Drawing.Size(100, 35);
-            this.btnCansel.TabIndex = 3;
-            this.btnCansel.Text = "キャンセル";
-            this.btnCansel.UseVisualStyleBackColor = true;
-            this.btnCansel.Click += new System.EventHandler(this.btnCansel_Click);
+            this.btnCancel.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnCancel.Location = new System.Drawing.Point(391, 396);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(100, 35);
+            this.btnCancel.TabIndex = 3;
+            this.btnCancel.Text = "キャンセル";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnOk
             // 
@@ -1466,7 +1466,7 @@ namespace Keitaiekids
             this.ClientSize = new System.Drawing.Size(512, 443);
             this.Controls.Add(this.lblCopyright);
             this.Controls.Add(this.btnHelp);
-            this.Controls.Add(this.btnCansel);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.tabControl1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -1530,7 +1530,7 @@ namespace Keitaiekids
         private System.Windows.Forms.Label lblPopPassword;
         private System.Windows.Forms.Label lblPopPort;
         private System.Windows.Forms.Label lblPopServer;
-        private System.Windows.Forms.Button btnCansel;
+        private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnOk;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.TextBox txtInSubject;

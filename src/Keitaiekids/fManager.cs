@@ -763,7 +763,7 @@ namespace Keitaiekids
         /// <summary>
         /// 中止
         /// </summary>
-        private void btnCansel_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             // Close goes through fManager_FormClosing, which asks before discarding changes.
             this.Close();
